@@ -18,8 +18,8 @@ function upload() {
     fetch('UploadFiles.ashx', { method: 'POST', body: data }).then(r => r.text()).then(t => Label1.textContent = t);
 }
 function call(method) {
-    var args = { strInputPDFFile1: FileUpload1.files[0].name, iPageNumber: TxtPageNo.value, iRotation: rotation.value };
-    if (method == 'Split') delete args.iRotation;
+    var args = { strInputPDFFile1: FileUpload1.files[0].name, iPageNumber: TxtPageNo.value };
+    if (method == 'Rotate') args.iRotation = rotation.value;
     fetch('Default.aspx/' + method + 'PDFPage', { method: 'POST', headers: { 'Content-Type': 'application/json' }, body: JSON.stringify(args) })
         .then(r => r.ok ? r.json().then(j => show(j.d)) : Label1.textContent = 'HTTP ' + r.status);
 }
