@@ -34,7 +34,7 @@ namespace PDFProcessingWrapper
             try
             {
                 PdfDocument objSource = PdfReader.Open(strSourceFile, PdfDocumentOpenMode.Modify);
-                if (iPageIndex < 0 || iPageIndex >= objSource.PageCount || iRotation % 90 != 0)
+                if (iPageIndex < 0 || iPageIndex >= objSource.PageCount)
                     return false;
                 PdfPage objPage = objSource.Pages[iPageIndex];
                 objPage.Rotate = (objPage.Rotate + iRotation) % 360;
