@@ -15,7 +15,7 @@ Page <asp:TextBox ID="TxtPageNo" runat="server" />
 function upload() {
     var data = new FormData();
     data.append('file', FileUpload1.files[0]);
-    fetch('UploadFiles.ashx', { method: 'POST', body: data }).then(r => r.text()).then(t => Label1.textContent = t);
+    fetch('UploadFiles.ashx', { method: 'POST', body: data }).then(r => r.ok ? r.text() : 'HTTP ' + r.status).then(t => Label1.textContent = t);
 }
 function call(method) {
     var args = { strInputPDFFile1: FileUpload1.files[0].name, iPageNumber: TxtPageNo.value };

@@ -17,6 +17,8 @@ namespace WebApplicationFile
                 {
                     HttpPostedFile file = files[inputTagName];
                     String filePath = Path.GetFileName(file.FileName);
+                    if (Path.GetExtension(filePath).ToLower() != ".pdf")
+                        throw new HttpException(415, "PDF files only");
 
                     filePath = context.Server.MapPath("~/uploads/" + filePath);
                     file.SaveAs(filePath);
