@@ -1,6 +1,7 @@
 namespace WebApplication1
 {
     using System;
+    using System.IO;
     using System.Web;
     using System.Web.Security;
     using System.Web.UI;
@@ -21,7 +22,7 @@ namespace WebApplication1
             PDFProcessingWrapper.PDFProcessing objPDFProcessing = new PDFProcessingWrapper.PDFProcessing();
             string strOutputPDF1 = HttpContext.Current.Server.MapPath("~/output/" + strOutPDF1);
             string strOutputPDF2 = HttpContext.Current.Server.MapPath("~/output/" + strOutPDF2);
-            string strSourceFile1 = HttpContext.Current.Server.MapPath("~/uploads/" + strInputPDFFile1);
+            string strSourceFile1 = HttpContext.Current.Server.MapPath("~/uploads/" + Path.GetFileName(strInputPDFFile1));
             bool status = objPDFProcessing.Split(strSourceFile1, iPageNumber - 1, strOutputPDF1, strOutputPDF2);
             if (status == true)
                 return strOutPDF1;
@@ -37,7 +38,7 @@ namespace WebApplication1
             string strOutPDF1 = String.Format("{0}.pdf", Guid.NewGuid());
             PDFProcessingWrapper.PDFProcessing objPDFProcessing = new PDFProcessingWrapper.PDFProcessing();
             string strOutputPDF1 = HttpContext.Current.Server.MapPath("~/output/" + strOutPDF1);
-            string strSourceFile1 = HttpContext.Current.Server.MapPath("~/uploads/" + strInputPDFFile1);
+            string strSourceFile1 = HttpContext.Current.Server.MapPath("~/uploads/" + Path.GetFileName(strInputPDFFile1));
             bool status = objPDFProcessing.Rotate(strSourceFile1, strOutputPDF1, iPageNumber - 1, iRotation);
             if (status == true)
                 return strOutPDF1;
